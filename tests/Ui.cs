@@ -1,0 +1,112 @@
+// Test helper: runs the tool's forms on a UI thread with a message loop, as Application.Run does for
+// the program, and acts on them as a user would: clicks, answers message boxes, chooses folders.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace valreza.UpdateMigrationAndBackupTool.Tests {
+    public static class Ui {
+        private static readonly Control UiThread = StartUiThread();
+
+        private static Control StartUiThread() {
+            Control control = null;
+            using var ready = new ManualResetEventSlim();
+            var thread = new Thread(() => {
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
+            return control;
+        }
+
+        /// <summary>Creates the tool's main window on the UI thread and shows it.</summary>
+        public static AutoUpdater OpenAutoUpdater() => (AutoUpdater)UiThread.Invoke(new Func<AutoUpdater>(() => {
+            var form = new AutoUpdater();
+            form.Show();
+            return form;
+        }));
+
+        public static T Call<T>(Control control, Func<T> func) => (T)control.Invoke(func);
+
+        /// <summary>Starts the action without waiting for it, as a click that opens a modal dialog
+        /// returns only when the dialog is closed.</summary>
+        public static void Click(Form form, string buttonName) =>
+            form.BeginInvoke(new Action(() => Find<Button>(form, buttonName).PerformClick()));
+
+        public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+        public static void WaitUntil(Control control, Func<bool> condition, int seconds = 60) {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while(!Call(control, condition)) {
+                if(DateTime.Now > deadline) {
+                    throw new TimeoutException("The form did not reach the expected state.");
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        public static Form WaitForForm(Func<Form, bool> match, int seconds = 60) {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while(DateTime.Now < deadline) {
+                var form = OpenForms().FirstOrDefault(open => open.Visible && match(open));
+                if(form != null) {
+                    return form;
+                }
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("No such window opened.");
+        }
+
+        /// <summary>Waits for the next message box, answers it and returns its text.</summary>
+        public static string AnswerMessageBox(DialogResult answer) {
+            var box = WaitForForm(form => form.GetType().Name == "MessageBoxForm");
+            var text = Call(box, () => (string)box.GetType().GetProperty("UIAMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+            Call(box, () => box.DialogResult = answer);
+            WaitGone(box);
+            return text;
+        }
+
+        /// <summary>Chooses the folder in the next folder dialog and confirms it; null cancels.</summary>
+        public static void ChooseFolder(string path) {
+            var dialog = WaitForForm(form => All(form).OfType<TreeView>().Any());
+            Call(dialog, () => {
+                if(path != null) {
+                    // As if the folder were picked in the dialog's tree.
+                    var tree = All(dialog).OfType<TreeView>().Single();
+                    var folderBrowserDialog = (FolderBrowserDialog)tree.GetType().GetField("parentDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree);
+                    folderBrowserDialog.SelectedPath = path;
+                }
+                All(dialog).OfType<Button>().Single(button => button.Text == (path != null ? "OK" : "Cancel")).PerformClick();
+                return true;
+            });
+            WaitGone(dialog);
+        }
+
+        private static void WaitGone(Form form) {
+            var deadline = DateTime.Now.AddSeconds(30);
+            while(OpenForms().Contains(form) && DateTime.Now < deadline) {
+                Thread.Sleep(20);
+            }
+        }
+
+        private static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
+
+        private static List<Form> OpenForms() {
+            while(true) {
+                try {
+                    return Application.OpenForms.Cast<Form>().ToList();
+                } catch(InvalidOperationException) {
+                    // The collection changed while being read; read it again.
+                }
+            }
+        }
+    }
+}
