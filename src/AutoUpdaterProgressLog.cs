@@ -33,7 +33,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
             try {
                 var passedTimeSpan = DateTime.Now - this.Processtart;
                 var totalSecondsPerOneStep = passedTimeSpan.TotalSeconds / CurrentStep;
-                var remainingSeconds = totalSecondsPerOneStep * TotalSteps;
+                var remainingSeconds = totalSecondsPerOneStep * (TotalSteps - CurrentStep);
 
                 var timeSpan = TimeSpan.FromSeconds(remainingSeconds);
                 return timeSpan;

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +25,38 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
                 Assert.True(Ui.Find<GroupBox>(form, "gbConfiguration").Enabled);
                 Assert.Equal(fieldMigrationShown ? 20f : 0f, Ui.Find<TableLayoutPanel>(form, "tblProgress").RowStyles[4].Height);
                 Assert.Equal(fieldMigrationShown, Ui.Find<CheckBox>(form, "chkMigrateExportedDocuments").Visible);
+                form.Close();
+                return true;
+            });
+        }
+    
+        [Theory]
+        [InlineData("no installation", "wurde keine Instanz des VALREZA Assistenten gefunden")]
+        [InlineData("two installations", "wurden mehrere Instanzen des VALREZA Assistenten gefunden")]
+        [InlineData("no package", "Es wurden ONLINE keine Update Pakete gefunden")]
+        [InlineData("no newer package", "Es gibt keine neuere Version, als die bereits installierte Version: \"4.10.0\"")]
+        [InlineData("no connection string", "Die Datenbankkonfiguration konnte nicht ermittelt werden!")]
+        [InlineData("no storage path", "no such table: Workflows")]
+        public void ChoosingAnInstallation_ShowsTheErrorAndKeepsTheUpdateDisabled(string fault, string message) {
+            var sample = new Sample();
+            var folder = sample.Installation;
+            switch(fault) {
+                case "no installation": folder = Directory.CreateDirectory(Path.Combine(sample.Root, "empty")).FullName; break;
+                case "two installations": folder = sample.Root; Sample.Run("cp", $"-r \"{sample.Installation}\" \"{sample.Root}/second\""); break;
+                case "no package": File.Delete(Path.Combine(sample.Updates, "5.0.1.zip")); break;
+                case "no newer package": File.Move(Path.Combine(sample.Updates, "5.0.1.zip"), Path.Combine(sample.Updates, "4.10.0.zip")); break;
+                case "no connection string": File.Delete(Path.Combine(sample.Installation, "LearningTool.exe.config")); break;
+                case "no storage path": sample.Sql("DROP TABLE Workflows"); break;
+            }
+            var form = Ui.OpenAutoUpdater();
+
+            Ui.Click(form, "btnChooseInstallationDirectory");
+            Ui.ChooseFolder(folder);
+
+            Assert.Contains(message, Ui.AnswerMessageBoxes()[0]);
+            Ui.Call(form, () => {
+                Assert.False(Ui.Find<Button>(form, "btnStartAutoUpdate").Enabled);
+                Assert.Equal("", Ui.Find<TextBox>(form, "tbInstalledVersion").Text);
                 form.Close();
                 return true;
             });

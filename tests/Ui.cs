@@ -66,11 +66,20 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
 
         /// <summary>Waits for the next message box, answers it and returns its text.</summary>
         public static string AnswerMessageBox(DialogResult answer) {
-            var box = WaitForForm(form => form.GetType().Name == "MessageBoxForm");
+            var box = WaitForForm(IsMessageBox);
             var text = Call(box, () => (string)box.GetType().GetProperty("UIAMessage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
             Call(box, () => box.DialogResult = answer);
             WaitGone(box);
             return text;
+        }
+
+        /// <summary>Answers every message box that opens until none follows, and returns their texts.</summary>
+        public static List<string> AnswerMessageBoxes() {
+            var texts = new List<string> { AnswerMessageBox(DialogResult.OK) };
+            while(OpenForms().Any(IsMessageBox) || WaitFor(() => OpenForms().Any(IsMessageBox), 2)) {
+                texts.Add(AnswerMessageBox(DialogResult.OK));
+            }
+            return texts;
         }
 
         /// <summary>Chooses the folder in the next folder dialog and confirms it; null cancels.</summary>
@@ -89,11 +98,19 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             WaitGone(dialog);
         }
 
-        private static void WaitGone(Form form) {
-            var deadline = DateTime.Now.AddSeconds(30);
-            while(OpenForms().Contains(form) && DateTime.Now < deadline) {
+        private static bool IsMessageBox(Form form) => form.Visible && form.GetType().Name == "MessageBoxForm";
+
+        public static bool WaitGone(Form form) => WaitFor(() => !OpenForms().Contains(form), 30);
+
+        private static bool WaitFor(Func<bool> condition, int seconds) {
+            var deadline = DateTime.Now.AddSeconds(seconds);
+            while(!condition()) {
+                if(DateTime.Now > deadline) {
+                    return false;
+                }
                 Thread.Sleep(20);
             }
+            return true;
         }
 
         private static IEnumerable<Control> All(Control parent) =>
