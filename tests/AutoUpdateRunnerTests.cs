@@ -6,7 +6,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
     public class AutoUpdateRunnerTests {
         [Fact]
         public void RunAutoUpdate_BacksUpInstallsMigratesAndRestartsTheServices() {
-            var sample = new Sample();
+            using var sample = new Sample();
             var storageBackup = Directory.CreateDirectory(Path.Combine(sample.Root, "storagebackup")).FullName;
             UpdateCheck.ValrezaRootDirectory = sample.Installation;
             var settings = new AutoUpdateSettings {

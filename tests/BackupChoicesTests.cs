@@ -5,7 +5,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
     public class BackupChoicesTests {
         [Fact]
         public void BackupChoices_ShowAndHideTheirRowsAndPaths() {
-            var sample = new Sample();
+            using var sample = new Sample();
             var form = Ui.OpenAutoUpdater();
             Ui.Click(form, "btnChooseInstallationDirectory");
             Ui.ChooseFolder(sample.Installation);

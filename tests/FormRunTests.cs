@@ -28,7 +28,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
 
         [Fact]
         public void StartingTheUpdate_RunsEveryStepAndTurnsTheButtonIntoClose() {
-            var sample = new Sample();
+            using var sample = new Sample();
             var form = OpenWithBackupFolders(sample);
 
             Ui.Click(form, "btnStartAutoUpdate");
@@ -58,7 +58,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
 
         [Fact]
         public void AFailingStep_ShowsFehlerhaftWithItsMessageAndEndsTheRun() {
-            var sample = new Sample();
+            using var sample = new Sample();
             File.Delete(Path.Combine(sample.Installation, "Server", "valreza.FieldMigrator.exe"));
             var form = OpenWithBackupFolders(sample);
 
@@ -79,7 +79,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         [InlineData("tbStorageBackupPath", "Wenn das Storage gesichert werden soll, muss zwingend ein Pfad für die Storage-Sicherung angegeben werden")]
         [InlineData(null, "Bitte prüfen Sie den Speicherbedarf für die Backups")]
         public void ARejectedConfiguration_StopsTheRunBeforeAnyStep(string emptiedPath, string message) {
-            var sample = new Sample();
+            using var sample = new Sample();
             var form = OpenWithBackupFolders(sample);
             if(emptiedPath != null) {
                 Ui.Call(form, () => Ui.Find<TextBox>(form, emptiedPath).Text = "");

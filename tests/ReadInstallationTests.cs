@@ -8,7 +8,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         [InlineData("4.10.0", true)]
         [InlineData("4.11.0", false)]
         public void ChoosingAnInstallation_ShowsItsData(string installedVersion, bool fieldMigrationShown) {
-            var sample = new Sample();
+            using var sample = new Sample();
             sample.Write("installation/Version.txt", installedVersion);
             var form = Ui.OpenAutoUpdater();
 
@@ -38,7 +38,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         [InlineData("no connection string", "Die Datenbankkonfiguration konnte nicht ermittelt werden!")]
         [InlineData("no storage path", "no such table: Workflows")]
         public void ChoosingAnInstallation_ShowsTheErrorAndKeepsTheUpdateDisabled(string fault, string message) {
-            var sample = new Sample();
+            using var sample = new Sample();
             var folder = sample.Installation;
             switch(fault) {
                 case "no installation": folder = Directory.CreateDirectory(Path.Combine(sample.Root, "empty")).FullName; break;

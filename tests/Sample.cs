@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.IO;
 
 namespace valreza.UpdateMigrationAndBackupTool.Tests {
-    public sealed class Sample {
+    public sealed class Sample : IDisposable {
         public string Root { get; } = Path.Combine(Path.GetTempPath(), "sample-" + Guid.NewGuid().ToString("N"));
         public string Installation => Path.Combine(Root, "installation");
         public string Storage => Path.Combine(Root, "storage");
@@ -21,6 +21,8 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Run("bash", $"\"{repository}/stubs/make-sample.sh\" \"{Root}\"");
             Environment.SetEnvironmentVariable("UPDATE_SERVER_PATH", Updates);
         }
+
+        public void Dispose() => Directory.Delete(Root, true);
 
         /// <summary>Runs SQL on the sample's database and returns what it prints.</summary>
         public string Sql(string sql) => Run("sqlite3", $"\"{Database}\" \"{sql}\"").Trim();

@@ -6,10 +6,12 @@ using valreza.Update.Downloader.Services;
 using Xunit;
 
 namespace valreza.UpdateMigrationAndBackupTool.Tests {
-    public class StepTests {
+    public class StepTests : IDisposable {
         private readonly Sample _sample = new Sample();
 
         public StepTests() => UpdateCheck.ValrezaRootDirectory = _sample.Installation;
+
+        public void Dispose() => _sample.Dispose();
 
         private AutoUpdateSettings Settings(string connectionString = null, string databaseBackupPath = null) => new AutoUpdateSettings {
             InstallationPath = _sample.Installation,
