@@ -78,7 +78,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         [InlineData("tbDatabaseBackupPath", "Wenn die Datenbank in einem Benutzerdefinierten Verzeichnis gesichert werden soll, muss dies zwingend angegeben werden")]
         [InlineData("tbStorageBackupPath", "Wenn das Storage gesichert werden soll, muss zwingend ein Pfad für die Storage-Sicherung angegeben werden")]
         [InlineData(null, "Bitte prüfen Sie den Speicherbedarf für die Backups")]
-        public void ARejectedConfiguration_StopsTheRunBeforeAnyStep(string emptiedPath, string message) {
+        public void ARejectedConfiguration_StopsTheRunBeforeAnyStep(string? emptiedPath, string message) {
             using var sample = new Sample();
             var form = OpenWithBackupFolders(sample);
             if(emptiedPath != null) {

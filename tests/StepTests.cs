@@ -35,7 +35,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         [Theory]
         [InlineData("Docs", "missing", "The directory '")]
         [InlineData("Archiv", null, "Database 'Archiv' not found on server")]
-        public void DatabaseBackup_WithoutFolderOrDatabase_Fails(string database, string folder, string message) {
+        public void DatabaseBackup_WithoutFolderOrDatabase_Fails(string database, string? folder, string message) {
             var connectionString = $"Data Source={_sample.Root}/sqlserver;Initial Catalog={database};Integrated Security=True";
             var backupPath = folder == null ? null : Path.Combine(_sample.Root, folder);
 
