@@ -49,19 +49,15 @@ namespace Microsoft.SqlServer.Management.Smo {
         public Database this[string name] {
             get {
                 var file = DBConnection.GetDatabaseFile(_server.Folder, name);
-                return File.Exists(file) ? new Database(name, file) : null;
+                return File.Exists(file) ? new Database(file) : null;
             }
         }
     }
 
     public class Database {
-        public string Name { get; }
         public string File { get; }
 
-        public Database(string name, string file) {
-            Name = name;
-            File = file;
-        }
+        public Database(string file) => File = file;
     }
 
     public class BackupDeviceList : List<string> {

@@ -34,7 +34,6 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
                 Assert.Equal(0f, rows[1].Height);
                 Assert.Equal(0f, rows[2].Height);
                 Ui.Find<CheckBox>(form, "chkStorageBackup").Checked = true;
-                return true;
             });
 
             // Cancelling the storage folder dialog clears the chosen folder.
@@ -43,7 +42,6 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Ui.WaitUntil(form, () => Ui.Find<TextBox>(form, "tbStorageBackupPath").Text == "");
             Ui.Call(form, () => {
                 form.Close();
-                return true;
             });
         }
     }

@@ -71,7 +71,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Assert.Equal("1", sample.Sql("SELECT Active FROM MaintenanceEntry"));
             Ui.WaitUntil(form, () => Ui.Find<Button>(form, "btnStartAutoUpdate").Enabled);
             Assert.Equal("Automatisches Update starten", Ui.Call(form, () => Ui.Find<Button>(form, "btnStartAutoUpdate").Text));
-            Ui.Call(form, () => { form.Close(); return true; });
+            Ui.Call(form, () => form.Close());
         }
 
         [Theory]
@@ -93,7 +93,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Assert.Equal(message, Ui.AnswerMessageBox(DialogResult.OK));
             Assert.All(States(form), state => Assert.Equal("Nicht gestartet", state));
             Assert.All(File.ReadAllLines(Path.Combine(sample.Installation, "services.txt")), line => Assert.EndsWith(";Running", line));
-            Ui.Call(form, () => { form.Close(); return true; });
+            Ui.Call(form, () => form.Close());
         }
     }
 }

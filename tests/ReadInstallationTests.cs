@@ -26,7 +26,6 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
                 Assert.Equal(fieldMigrationShown ? 20f : 0f, Ui.Find<TableLayoutPanel>(form, "tblProgress").RowStyles[4].Height);
                 Assert.Equal(fieldMigrationShown, Ui.Find<CheckBox>(form, "chkMigrateExportedDocuments").Visible);
                 form.Close();
-                return true;
             });
         }
     
@@ -58,7 +57,6 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
                 Assert.False(Ui.Find<Button>(form, "btnStartAutoUpdate").Enabled);
                 Assert.Equal("", Ui.Find<TextBox>(form, "tbInstalledVersion").Text);
                 form.Close();
-                return true;
             });
         }
     }

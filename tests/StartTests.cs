@@ -23,7 +23,6 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
                 Assert.False(Ui.Find<GroupBox>(form, "gbConfiguration").Enabled);
                 Assert.False(Ui.Find<Button>(form, "btnStartAutoUpdate").Enabled);
                 form.Close();
-                return true;
             });
 
             Assert.True(main.Join(TimeSpan.FromSeconds(30)));

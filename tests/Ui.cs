@@ -35,6 +35,8 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
 
         public static T Call<T>(Control control, Func<T> func) => (T)control.Invoke(func);
 
+        public static void Call(Control control, Action action) => control.Invoke(action);
+
         /// <summary>Starts the action without waiting for it, as a click that opens a modal dialog
         /// returns only when the dialog is closed.</summary>
         public static void Click(Form form, string buttonName) =>
@@ -42,26 +44,18 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
 
         public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        public static void WaitUntil(Control control, Func<bool> condition, int seconds = 60) {
-            var deadline = DateTime.Now.AddSeconds(seconds);
-            while(!Call(control, condition)) {
-                if(DateTime.Now > deadline) {
-                    throw new TimeoutException("The form did not reach the expected state.");
-                }
-                Thread.Sleep(50);
+        public static void WaitUntil(Control control, Func<bool> condition) {
+            if(!WaitFor(() => Call(control, condition), 60)) {
+                throw new TimeoutException("The form did not reach the expected state.");
             }
         }
 
-        public static Form WaitForForm(Func<Form, bool> match, int seconds = 60) {
-            var deadline = DateTime.Now.AddSeconds(seconds);
-            while(DateTime.Now < deadline) {
-                var form = OpenForms().FirstOrDefault(open => open.Visible && match(open));
-                if(form != null) {
-                    return form;
-                }
-                Thread.Sleep(50);
+        public static Form WaitForForm(Func<Form, bool> match) {
+            Form form = null;
+            if(!WaitFor(() => (form = OpenForms().FirstOrDefault(open => open.Visible && match(open))) != null, 60)) {
+                throw new TimeoutException("No such window opened.");
             }
-            throw new TimeoutException("No such window opened.");
+            return form;
         }
 
         /// <summary>Waits for the next message box, answers it and returns its text.</summary>
@@ -76,7 +70,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         /// <summary>Answers every message box that opens until none follows, and returns their texts.</summary>
         public static List<string> AnswerMessageBoxes() {
             var texts = new List<string> { AnswerMessageBox(DialogResult.OK) };
-            while(OpenForms().Any(IsMessageBox) || WaitFor(() => OpenForms().Any(IsMessageBox), 2)) {
+            while(WaitFor(() => OpenForms().Any(IsMessageBox), 2)) {
                 texts.Add(AnswerMessageBox(DialogResult.OK));
             }
             return texts;
@@ -93,7 +87,6 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
                     folderBrowserDialog.SelectedPath = path;
                 }
                 All(dialog).OfType<Button>().Single(button => button.Text == (path != null ? "OK" : "Cancel")).PerformClick();
-                return true;
             });
             WaitGone(dialog);
         }
