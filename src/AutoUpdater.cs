@@ -74,6 +74,8 @@ namespace valreza.UpdateMigrationAndBackupTool
             catch (Exception ex)
             {
                 this.HandleException(ex);
+                this.SetControlsEnabled(true);
+                this.SetGlobalProgress(null);
             }
         }
 

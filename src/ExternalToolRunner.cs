@@ -41,8 +41,8 @@ namespace valreza.UpdateMigrationAndBackupTool {
         }
 
         /// <summary>
-        /// Waits with no timeout. Only a missing executable or a failed start raises an exception;
-        /// the tool's exit code is not read.
+        /// Waits with no timeout. A missing executable, a failed start or an exit code other than 0
+        /// raises an exception.
         /// </summary>
         private static void ExecuteAndWaitForExit(string exePath, string arguments) {
             _log.Info("Start: '" + exePath + "' with Arguments: '" + arguments + "'");
@@ -67,6 +67,9 @@ namespace valreza.UpdateMigrationAndBackupTool {
                 _log.Info(string.Format("WaitForExit of ProcessId:'{0}' ({1})", process.Id, exePath));
 
                 process.WaitForExit();
+                if(process.ExitCode != 0) {
+                    throw new InvalidOperationException("Die Anwendung " + exePath + " wurde mit dem Exitcode " + process.ExitCode + " beendet.");
+                }
             }
         }
     }

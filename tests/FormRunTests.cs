@@ -56,17 +56,24 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Assert.True(Ui.WaitGone(form));
         }
 
-        [Fact]
-        public void AFailingStep_ShowsFehlerhaftWithItsMessageAndEndsTheRun() {
+        [Theory]
+        [InlineData(null, "valreza.FieldMigrator.exe wurde nicht gefunden.")]
+        [InlineData("exit 2", "valreza.FieldMigrator.exe wurde mit dem Exitcode 2 beendet.")]
+        public void AFailingStep_ShowsFehlerhaftWithItsMessageAndEndsTheRun(string? fieldMigratorScript, string expectedMessage) {
             using var sample = new Sample();
-            File.Delete(Path.Combine(sample.Installation, "Server", "valreza.FieldMigrator.exe"));
+            var fieldMigrator = Path.Combine(sample.Installation, "Server", "valreza.FieldMigrator.exe");
+            if(fieldMigratorScript == null) {
+                File.Delete(fieldMigrator);
+            } else {
+                File.WriteAllText(fieldMigrator, "#!/bin/sh\n" + fieldMigratorScript + "\n");
+            }
             var form = OpenWithBackupFolders(sample);
 
             Ui.Click(form, "btnStartAutoUpdate");
             Ui.AnswerMessageBox(DialogResult.Yes);
             var message = Ui.AnswerMessageBox(DialogResult.OK);
 
-            Assert.Contains("valreza.FieldMigrator.exe wurde nicht gefunden.", message);
+            Assert.Contains(expectedMessage, message);
             Assert.Equal(new[] { "Abgeschlossen", "Abgeschlossen", "Abgeschlossen", "Abgeschlossen", "Fehlerhaft", "Nicht gestartet", "Nicht gestartet", "Nicht gestartet" }, States(form));
             Assert.Equal("1", sample.Sql("SELECT Active FROM MaintenanceEntry"));
             Ui.WaitUntil(form, () => Ui.Find<Button>(form, "btnStartAutoUpdate").Enabled);

@@ -36,7 +36,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
         [InlineData("no newer package", "Es gibt keine neuere Version, als die bereits installierte Version: \"4.10.0\"")]
         [InlineData("no connection string", "Die Datenbankkonfiguration konnte nicht ermittelt werden!")]
         [InlineData("no storage path", "no such table: Workflows")]
-        public void ChoosingAnInstallation_ShowsTheErrorAndKeepsTheUpdateDisabled(string fault, string message) {
+        public void ChoosingAnInstallation_ShowsTheErrorAndKeepsOnlyTheUpdateDisabled(string fault, string message) {
             using var sample = new Sample();
             var folder = sample.Installation;
             switch(fault) {
@@ -53,6 +53,8 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Ui.ChooseFolder(folder);
 
             Assert.Contains(message, Ui.AnswerMessageBoxes()[0]);
+            // Another folder can be chosen, and the check's progress is gone.
+            Ui.WaitUntil(form, () => Ui.Find<Button>(form, "btnChooseInstallationDirectory").Enabled && !Ui.Find<ProgressBar>(form, "progressBar").Visible);
             Ui.Call(form, () => {
                 Assert.False(Ui.Find<Button>(form, "btnStartAutoUpdate").Enabled);
                 Assert.Equal("", Ui.Find<TextBox>(form, "tbInstalledVersion").Text);
