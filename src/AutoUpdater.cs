@@ -235,7 +235,7 @@ namespace valreza.UpdateMigrationAndBackupTool
             this.chkDatabaseBackup.Checked = true;
             this.tbDatabaseBackupPath.Text = string.Empty;
             this.chkStorageBackup.Checked = true;
-            this.tbStoragePath.Text = string.Empty;
+            this.tbStorageBackupPath.Text = string.Empty;
             this.tblProgress.Visible = false;
             this.btnStartAutoUpdate.Enabled = false;
             // Called explicitly because assigning Checked = true to an already checked box raises
@@ -571,13 +571,13 @@ namespace valreza.UpdateMigrationAndBackupTool
         /// </summary>
         private void ResetStateLabels()
         {
-            this.ResetStateLabel(this.lblStopServicesState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
-            this.ResetStateLabel(this.lblCreateStorageBackupState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
-            this.ResetStateLabel(this.lblCreateDatabaseBackupState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
-            this.ResetStateLabel(this.lblInstallUpdatePackageState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
-            this.ResetStateLabel(this.lblMigrationState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
-            this.ResetStateLabel(this.lblMasterDataSyncState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
-            this.ResetStateLabel(this.lblMaintananceModeState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblStopServicesState, this.progressStopServicess, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblCreateStorageBackupState, this.progressCreateStorageBackup, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblCreateDatabaseBackupState, this.progressCreateDatabaseBackup, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblInstallUpdatePackageState, this.progressInstallUpdatePackage, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblMigrationState, this.progressMigration, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblMasterDataSyncState, this.progressMasterDataSync, AutoUpdater.NotStartetYetText, this.NotStartedColor);
+            this.ResetStateLabel(this.lblMaintananceModeState, this.progressMaintananceMode, AutoUpdater.NotStartetYetText, this.NotStartedColor);
             this.ResetStateLabel(this.lblStartServicesState, this.progressStartServices, AutoUpdater.NotStartetYetText, this.NotStartedColor);
         }
 
