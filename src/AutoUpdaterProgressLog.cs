@@ -35,8 +35,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
                 var totalSecondsPerOneStep = passedTimeSpan.TotalSeconds / CurrentStep;
                 var remainingSeconds = totalSecondsPerOneStep * (TotalSteps - CurrentStep);
 
-                var timeSpan = TimeSpan.FromSeconds(remainingSeconds);
-                return timeSpan;
+                return TimeSpan.FromSeconds(remainingSeconds);
             } catch(Exception) {
                 return TimeSpan.MaxValue;
             }
@@ -45,10 +44,9 @@ namespace valreza.UpdateMigrationAndBackupTool {
         public DateTime GetEstimatedFinishDate() {
             try {
                 var remainingTimespan = GetEstimatedRest();
-                var now = DateTime.Now;
                 // Adding TimeSpan.MaxValue overflows DateTime and throws, which yields
                 // DateTime.MaxValue.
-                return now.Add(remainingTimespan);
+                return DateTime.Now.Add(remainingTimespan);
             } catch(Exception) {
                 return DateTime.MaxValue;
             }

@@ -59,8 +59,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
             var iDbConnectionFactory = dbConnectionFactory.Setup(connectionString);
             var dbConnection = iDbConnectionFactory.Create();
             dbConnection.Open();
-            var iDbConnection = dbConnection.Connection;
-            return iDbConnection;
+            return dbConnection.Connection;
         }
     }
 }

@@ -26,8 +26,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
             } else if(installedApplications.Count > 1) {
                 throw new AutoUpdaterException(message);
             }
-            var installedApplication = installedApplications.First();
-            return installedApplication;
+            return installedApplications.First();
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
                 var builder = new SqlConnectionStringBuilder(settings.ConnectionString);
                 var serverName = builder.DataSource;
                 var databaseName = builder.InitialCatalog;
-                var connection = default(ServerConnection);
+                ServerConnection connection;
 
                 // Windows authentication connects as the account running this tool. Otherwise the
                 // password in the connection string is stored encrypted and is decrypted first.
