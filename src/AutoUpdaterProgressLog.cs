@@ -3,7 +3,7 @@ using System;
 namespace valreza.UpdateMigrationAndBackupTool {
     public class AutoUpdaterProgressLog {
         public string Scope { get; set; }
-        public DateTime Processtart { get; private set; } = DateTime.Now;
+        public DateTime ProcessStart { get; private set; } = DateTime.Now;
 
         public int TotalSteps { get; set; }
         public int CurrentStep { get; set; }
@@ -31,7 +31,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
         /// </summary>
         public TimeSpan GetEstimatedRest() {
             try {
-                var passedTimeSpan = DateTime.Now - this.Processtart;
+                var passedTimeSpan = DateTime.Now - this.ProcessStart;
                 var totalSecondsPerOneStep = passedTimeSpan.TotalSeconds / CurrentStep;
                 var remainingSeconds = totalSecondsPerOneStep * (TotalSteps - CurrentStep);
 
