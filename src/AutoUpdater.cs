@@ -212,7 +212,7 @@ namespace valreza.UpdateMigrationAndBackupTool
 
         private static void HandleAutoUpdaterException(AutoUpdaterException exception)
         {
-            _log.Error(exception); /// write again, because detailed exceptions maybe not written to message-log
+            _log.Error(exception); // write again, because detailed exceptions maybe not written to message-log
             // The inner exception's full text, including its stack trace, is shown in preference
             // to the outer message.
             var text = exception.InnerException?.ToString() ?? exception.Message;
@@ -309,7 +309,7 @@ namespace valreza.UpdateMigrationAndBackupTool
             }
         }
 
-        private async void CloseApplication_Click(object sender, EventArgs e) =>
+        private void CloseApplication_Click(object sender, EventArgs e) =>
             this.Close();
 
         /// <summary>
@@ -341,18 +341,18 @@ namespace valreza.UpdateMigrationAndBackupTool
         /// </summary>
         private bool CheckConfiguration()
         {
-            if ((this.chkDatabaseBackup.Checked) && (this.rdbDbUserDefinedBackupPath.Checked) &&
+            if (this.chkDatabaseBackup.Checked && this.rdbDbUserDefinedBackupPath.Checked &&
                 string.IsNullOrWhiteSpace(this.tbDatabaseBackupPath.Text))
             {
                 throw new AutoUpdaterException("Wenn die Datenbank in einem Benutzerdefinierten Verzeichnis gesichert werden soll, muss dies zwingend angegeben werden");
             }
 
-            if ((this.chkStorageBackup.Checked) && string.IsNullOrWhiteSpace(this.tbStorageBackupPath.Text))
+            if (this.chkStorageBackup.Checked && string.IsNullOrWhiteSpace(this.tbStorageBackupPath.Text))
             {
                 throw new AutoUpdaterException("Wenn das Storage gesichert werden soll, muss zwingend ein Pfad für die Storage-Sicherung angegeben werden");
             }
 
-            if ((this.chkDatabaseBackup.Checked) || (this.chkStorageBackup.Checked))
+            if (this.chkDatabaseBackup.Checked || this.chkStorageBackup.Checked)
             {
                 // Answering No aborts before any service is stopped.
                 var dialogResult = MessageBoxAdapter.Show("Genügend Speicherplatz im Zielsystem für die Backups vorhanden?", "?", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
@@ -479,7 +479,7 @@ namespace valreza.UpdateMigrationAndBackupTool
                 throw;
             }
 
-            if (settings.DoFieldMigration) /// Only do the fieldmigration if the installed version is lower than 4.11
+            if (settings.DoFieldMigration) // Only do the fieldmigration if the installed version is lower than 4.11
             {
                 _log.Info("Run Fieldmigration");
                 this.UpdateProgress(this.lblMigrationState, this.progressMigration, AutoUpdater.IsRunningStateText, this.IsRunningStateColor);

@@ -17,7 +17,7 @@ namespace valreza.UpdateMigrationAndBackupTool {
             if(this.TotalSteps == 0) {
                 return 0;
             }
-            return (this.CurrentStep * 100 / this.TotalSteps);
+            return this.CurrentStep * 100 / this.TotalSteps;
         }
 
         public void SetProgress(int currentStep, string log) {
