@@ -15,6 +15,7 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Ui.Call(form, () => Ui.Find<RadioButton>(form, "rdbDbUserDefinedBackupPath").Checked = true);
             Ui.Click(form, "btnChooseDatabaseBackupPath");
             Ui.ChooseFolder(sample.Root);
+            Ui.WaitUntil(form, () => Ui.Find<TextBox>(form, "tbDatabaseBackupPath").Text != "");
             Ui.Click(form, "btnChooseStorageBackupPath");
             Ui.ChooseFolder(sample.Root);
             Ui.WaitUntil(form, () => Ui.Find<TextBox>(form, "tbStorageBackupPath").Text != "");

@@ -18,6 +18,8 @@ namespace valreza.UpdateMigrationAndBackupTool.Tests {
             Ui.Call(form, () => Ui.Find<RadioButton>(form, "rdbDbUserDefinedBackupPath").Checked = true);
             Ui.Click(form, "btnChooseDatabaseBackupPath");
             Ui.ChooseFolder(Path.Combine(sample.Root, "dbbackup"));
+            // The next click must not run inside the closing dialog's loop, before its path is set.
+            Ui.WaitUntil(form, () => Ui.Find<TextBox>(form, "tbDatabaseBackupPath").Text != "");
             Ui.Click(form, "btnChooseStorageBackupPath");
             Ui.ChooseFolder(Path.Combine(sample.Root, "storagebackup"));
             Ui.WaitUntil(form, () => Ui.Find<TextBox>(form, "tbStorageBackupPath").Text != "");
